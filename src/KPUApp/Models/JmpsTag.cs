@@ -1,0 +1,6 @@
+namespace KPUApp.Models
+{
+    class JmpsTag : TagInfo
+    {
+    }
+}
