@@ -86,6 +86,13 @@ namespace KPUApp {
             vm.CommsPort = up.PgrmComPort;
 
             window.DataContext = vm;
+            // The choices are kept for the next start; a tag type left unchosen is kept as blank.
+            window.Closed += (s, args) => {
+                up.PgrmDataDirectory = vm.FileDirectory;
+                up.PgrmTagType = vm.SelectedTagType == null ? string.Empty : vm.SelectedTagType.Name;
+                up.PgrmComPort = vm.CommsPort;
+                up.Save();
+            };
             window.Show();
 
 
