@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
+using Microsoft.Win32;
 using MvvmDialogs.Behaviors;
 
 namespace MvvmDialogs
@@ -23,6 +24,19 @@ namespace MvvmDialogs
             dialog.DataContext = viewModel;
             dialog.Owner = FindOwnerWindow(ownerViewModel);
             return dialog.ShowDialog();
+        }
+
+        public bool? ShowOpenFileDialog(INotifyPropertyChanged ownerViewModel, OpenFileDialogSettings settings)
+        {
+            OpenFileDialog dialog = new OpenFileDialog
+            {
+                Filter = settings.Filter,
+                InitialDirectory = settings.InitialDirectory,
+                FileName = settings.FileName
+            };
+            bool? result = dialog.ShowDialog(FindOwnerWindow(ownerViewModel));
+            settings.FileName = dialog.FileName;
+            return result;
         }
 
         private static Window FindOwnerWindow(INotifyPropertyChanged ownerViewModel)

@@ -9,5 +9,7 @@ namespace MvvmDialogs
     public interface IDialogService
     {
         bool? ShowDialog(INotifyPropertyChanged ownerViewModel, IModalDialogViewModel viewModel);
+
+        bool? ShowOpenFileDialog(INotifyPropertyChanged ownerViewModel, OpenFileDialogSettings settings);
     }
 }

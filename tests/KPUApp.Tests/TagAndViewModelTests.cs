@@ -1,9 +1,11 @@
 using System.Diagnostics;
+using System.IO;
 using System.Threading.Tasks;
 using BraroVex.ViewModels;
 using KPUApp.Extensions;
 using KPUApp.Helpers;
 using KPUApp.Models;
+using KPUApp.ViewModels;
 using Xunit;
 
 namespace KPUApp.Tests
@@ -44,6 +46,21 @@ namespace KPUApp.Tests
             help.MenuCommand.Execute(null);
             help.CLPCommand.Execute(null);
             Assert.Same(clp, help.CurrentDetailPage);
+        }
+
+        [Fact]
+        public void BinaryViewerShowsTheFileBytesAsHex()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[] { 0x00, 0x7F, 0xA5 });
+            try
+            {
+                Assert.Equal("00 7F A5", new BinaryViewerViewModel(null, file).FileBytesAsHex);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using log4net;
 using MvvmDialogs;
 using MvvmDialogs.Behaviors;
 using System;
+using System.IO;
 
 namespace KPUApp.ViewModels {
     public class BinaryViewerViewModel : ViewModelBase, IModalDialogViewModel {
@@ -41,6 +42,15 @@ namespace KPUApp.ViewModels {
                 if (value == fileToView) { return; }
                 fileToView = value;
                 RaisePropertyChanged("FileToView");
+            }
+        }
+
+        /// <summary>
+        /// FileToView's bytes as hex, two digits a byte and a space between bytes.
+        /// </summary>
+        public string FileBytesAsHex {
+            get {
+                return BitConverter.ToString(File.ReadAllBytes(FileToView)).Replace("-", " ");
             }
         }
 

@@ -1,13 +1,25 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
+using System.Windows;
+using System.Windows.Input;
 using BraroVex.Models;
+using BraroVex.ViewModels;
+using BraroVex.Views;
+using KPUApp.Helpers;
 using KPUApp.Models;
+using MvvmDialogs;
 
 namespace KPUApp.ViewModels {
     /// <summary>
     /// The main window's choices, the names of the files a task writes, and the results it shows.
     /// </summary>
     public class MainWindowViewModel : ViewModelBase {
+        private const string AllFiles = "All files (*.*)|*.*";
+        private const string TextFiles = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
+
+        private readonly IDialogService dialogService = new DialogService();
         private EquipmentItem selectedEquipment;
         private ProtocolItem selectedProtocol;
         private TaskItem selectedTask;
@@ -31,6 +43,60 @@ namespace KPUApp.ViewModels {
             TaskList = tasks;
             TagTypeList = tagTypes;
             ComPortList = comPorts;
+        }
+
+        public ICommand HelpCommand {
+            get { return new RelayCommand(arg => dialogService.ShowDialog(this, new HelpViewModel(dialogService))); }
+        }
+        public ICommand SplitBinaryFileCommand {
+            get { return FileToolCommand(AllFiles, file => Splitter().BinarySplitter(file)); }
+        }
+        public ICommand SplitTextFileCommand {
+            get { return FileToolCommand(TextFiles, file => Splitter().TextSplitter(file)); }
+        }
+        public ICommand ZeroizeFileCommand {
+            get { return FileToolCommand(AllFiles, ZeroizeFile); }
+        }
+        public ICommand ViewBinaryFileCommand {
+            get { return FileToolCommand(AllFiles, file => dialogService.ShowDialog(this, new BinaryViewerViewModel(dialogService, file))); }
+        }
+        public ICommand ViewTextFileCommand {
+            get { return FileToolCommand(TextFiles, ViewTextFile); }
+        }
+
+        /// <summary>
+        /// A command that asks for a file in FileDirectory and, unless the user cancels, runs the
+        /// tool on it with the busy cursor shown.
+        /// </summary>
+        private ICommand FileToolCommand(string filter, Action<string> tool) {
+            return new RelayCommand(arg => {
+                OpenFileDialogSettings settings = new OpenFileDialogSettings { Filter = filter, InitialDirectory = FileDirectory };
+                if (dialogService.ShowOpenFileDialog(this, settings) != true) { return; }
+                UIServices.SetBusyState();
+                tool(settings.FileName);
+            });
+        }
+
+        private BinaryFileSplitter Splitter() {
+            BinaryFileSplitter splitter = new BinaryFileSplitter();
+            splitter.BinaryFileSplitterDoneEvent += e => Results.Add("Split " + e.File);
+            splitter.BinaryFileSplitterErrorEvent += e => Results.Add(e.BinaryFileSplitterError.Message);
+            return splitter;
+        }
+
+        private void ZeroizeFile(string file) {
+            Zeroize zeroize = new Zeroize();
+            zeroize.ZeroizeDoneEvent += e => Results.Add("Zeroized " + e.File);
+            zeroize.ZeroizeErrorEvent += e => Results.Add(e.ZeroizeError.Message);
+            zeroize.ZeroizeFile(file);
+        }
+
+        private void ViewTextFile(string file) {
+            TextView view = new TextView {
+                DataContext = new TextViewModel(Path.GetFileName(file), File.ReadAllText(file)),
+                Owner = Application.Current.MainWindow
+            };
+            view.Show();
         }
 
         public List<EquipmentItem> EquipmentList { get; }
