@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace KPUApp.Models
 {
@@ -8,6 +9,49 @@ namespace KPUApp.Models
     class TagInfo
     {
         public TagParser.TagType TType { get; set; }
+
+        private readonly byte[] _payload;
+        private readonly bool _showPayloadHex;
+
+        protected TagInfo()
+        {
+        }
+
+        /// <summary>
+        /// Copies length bytes from buf starting at indexBuf as the payload and advances indexBuf
+        /// past them; it throws if fewer than length bytes remain.
+        /// </summary>
+        protected TagInfo(byte[] buf, ref int indexBuf, int length, bool showHex, TagParser.TagType family)
+        {
+            _payload = new byte[length];
+            Array.Copy(buf, indexBuf, _payload, 0, length);
+            indexBuf += length;
+            _showPayloadHex = showHex;
+            TType = family;
+        }
+
+        /// <summary>
+        /// Copies another tag's payload, so that it can be shown as hex.
+        /// </summary>
+        protected TagInfo(TagInfo tag, bool showHex)
+        {
+            _payload = tag._payload.ToArray();
+            _showPayloadHex = showHex;
+            TType = TagParser.TagType.none_hex;
+        }
+
+        /// <summary>
+        /// The payload's bytes as decimal numbers separated by spaces, or as hex digits.
+        /// </summary>
+        protected string PayloadString()
+        {
+            if (_showPayloadHex == true)
+            {
+                return GetHexBytes(_payload, _payload.Length, 0);
+            }
+            else
+                return string.Join(" ", _payload.Select(b => b.ToString()));
+        }
 
         /// <summary>
         /// The bytes as hex digits with no separator, such as "0A1B".

@@ -9,6 +9,7 @@ using BraroVex.ViewModels;
 using BraroVex.Views;
 using KPUApp.Helpers;
 using KPUApp.Models;
+using KPUApp.Models.TagParser;
 using MvvmDialogs;
 
 namespace KPUApp.ViewModels {
@@ -63,6 +64,9 @@ namespace KPUApp.ViewModels {
         public ICommand ViewTextFileCommand {
             get { return FileToolCommand(TextFiles, ViewTextFile); }
         }
+        public ICommand ParseTagFileCommand {
+            get { return FileToolCommand(AllFiles, ParseTagFile); }
+        }
 
         /// <summary>
         /// A command that asks for a file in FileDirectory and, unless the user cancels, runs the
@@ -97,6 +101,16 @@ namespace KPUApp.ViewModels {
                 Owner = Application.Current.MainWindow
             };
             view.Show();
+        }
+
+        private void ParseTagFile(string file) {
+            TagParser parser = new TagParser();
+            parser.TagParserDoneEvent += e => new ParseResultView {
+                DataContext = new ParseResultsViewModel(e.FciTags, e.JmpsTags, e.Ds100Tags, e.MidsTags, e.JtrsTags),
+                Owner = Application.Current.MainWindow
+            }.Show();
+            parser.TagParserErrorEvent += e => Results.Add(e.TagParserError.Message);
+            parser.ParseTagFile(file, SelectedTagType?.Name);
         }
 
         public List<EquipmentItem> EquipmentList { get; }
