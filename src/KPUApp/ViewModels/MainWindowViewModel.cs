@@ -1,15 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Configuration;
+using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using BraroVex.Models;
 using BraroVex.ViewModels;
 using BraroVex.Views;
+using KPUApp.Extensions;
 using KPUApp.Helpers;
 using KPUApp.Models;
 using KPUApp.Models.TagParser;
+using log4net;
 using MvvmDialogs;
 
 namespace KPUApp.ViewModels {
@@ -17,6 +22,7 @@ namespace KPUApp.ViewModels {
     /// The main window's choices, the names of the files a task writes, and the results it shows.
     /// </summary>
     public class MainWindowViewModel : ViewModelBase {
+        public static readonly ILog log = LogManager.GetLogger("MainWindowViewModel");
         private const string AllFiles = "All files (*.*)|*.*";
         private const string TextFiles = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
 
@@ -46,6 +52,9 @@ namespace KPUApp.ViewModels {
             ComPortList = comPorts;
         }
 
+        public ICommand RunCommand {
+            get { return new RelayCommand(arg => Run()); }
+        }
         public ICommand HelpCommand {
             get { return new RelayCommand(arg => dialogService.ShowDialog(this, new HelpViewModel(dialogService))); }
         }
@@ -66,6 +75,65 @@ namespace KPUApp.ViewModels {
         }
         public ICommand ParseTagFileCommand {
             get { return FileToolCommand(AllFiles, ParseTagFile); }
+        }
+
+        /// <summary>
+        /// Runs the selected task through the KPU program, listing each line it writes and then
+        /// its exit code.
+        /// </summary>
+        private async void Run() {
+            try {
+                UIServices.SetBusyState();
+                Process kpu = new Process();
+                kpu.StartInfo = new ProcessStartInfo(ConfigurationManager.AppSettings["KpuProgram"], KpuArguments()) {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                    CreateNoWindow = true
+                };
+                kpu.EnableRaisingEvents = true;
+                kpu.OutputDataReceived += KpuDataReceived;
+                kpu.ErrorDataReceived += KpuDataReceived;
+                kpu.Start();
+                kpu.BeginOutputReadLine();
+                kpu.BeginErrorReadLine();
+                await kpu.ExitedAsync();
+                // Exited can come before the last lines are read; this waits for the end of both
+                // streams off the dispatcher's thread, which the lines are added on.
+                await Task.Run(() => kpu.WaitForExit());
+                Results.Add("KPU program exited with code " + kpu.ExitCode);
+            }
+            catch (Exception ex) {
+                log.Error(ex);
+                Results.Add(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The task's arguments, each name=value, with the file paths quoted.
+        /// </summary>
+        private string KpuArguments() {
+            return string.Join(" ",
+                "task=" + SelectedTask.TaskCode,
+                "protocol=" + SelectedProtocol.ProtocolCode,
+                "equipment=" + SelectedEquipment.EquipmentId,
+                "port=" + CommsPort,
+                "tagtype=" + SelectedTagType.Name,
+                "secondaryaddress=" + SecondaryAddress,
+                "busaddress=" + EquipBusAddress,
+                "date=" + Day + "/" + Month + "/" + Year,
+                "keysegfile=\"" + Path.Combine(FileDirectory, KeySegmentFile) + "\"",
+                "file8727=\"" + Path.Combine(FileDirectory, File8727) + "\"",
+                "serialportfile=\"" + Path.Combine(FileDirectory, SerialPortFile) + "\"",
+                "parsedfile=\"" + Path.Combine(FileDirectory, ParsedFile) + "\"",
+                "resultsfile=\"" + Path.Combine(FileDirectory, ResultsFile) + "\"");
+        }
+
+        private void KpuDataReceived(object sender, DataReceivedEventArgs e) {
+            // Data is null once the stream has ended.
+            if (e.Data != null) {
+                Application.Current.Dispatcher.Invoke(() => Results.Add(e.Data));
+            }
         }
 
         /// <summary>
