@@ -122,11 +122,15 @@ namespace KPUApp.ViewModels {
                 "secondaryaddress=" + SecondaryAddress,
                 "busaddress=" + EquipBusAddress,
                 "date=" + Day + "/" + Month + "/" + Year,
-                "keysegfile=\"" + Path.Combine(FileDirectory, KeySegmentFile) + "\"",
-                "file8727=\"" + Path.Combine(FileDirectory, File8727) + "\"",
-                "serialportfile=\"" + Path.Combine(FileDirectory, SerialPortFile) + "\"",
-                "parsedfile=\"" + Path.Combine(FileDirectory, ParsedFile) + "\"",
-                "resultsfile=\"" + Path.Combine(FileDirectory, ResultsFile) + "\"");
+                "keysegfile=" + QuotedPath(KeySegmentFile),
+                "file8727=" + QuotedPath(File8727),
+                "serialportfile=" + QuotedPath(SerialPortFile),
+                "parsedfile=" + QuotedPath(ParsedFile),
+                "resultsfile=" + QuotedPath(ResultsFile));
+        }
+
+        private string QuotedPath(string file) {
+            return "\"" + Path.Combine(FileDirectory, file) + "\"";
         }
 
         private void KpuDataReceived(object sender, DataReceivedEventArgs e) {
