@@ -49,9 +49,9 @@ namespace KPUApp {
 
         private void SecondaryAddressTextInput(object sender, TextCompositionEventArgs e) {
             var textBox = (TextBox)sender;
-            // The check treats the typed character as appended at the end, ignoring caret position
-            // and selected text. For example, "25" plus "6" gives 256 and is rejected.
-            var fullText = textBox.Text + e.Text;
+            // The check takes the text as it will be once the typed character replaces the selection
+            // at the caret. For example, "25" plus "6" at the end gives 256 and is rejected.
+            var fullText = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.Text);
             e.Handled = !IsValid(fullText);
         }
 
@@ -70,30 +70,33 @@ namespace KPUApp {
         }
         private bool IsYearValid(string strYear) {
             int i;
-            return (int.TryParse(strYear, out i) && i >= 1900 && i <= 2200);
+            // A year is typed a digit at a time, so a shorter entry passes while it can still become a
+            // year from 1900 to 2200: "2" and "20" pass, "3" and "23" do not.
+            int scale = (int)Math.Pow(10, Math.Max(0, 4 - strYear.Length));
+            return (int.TryParse(strYear, out i) && i >= 1900 / scale && i <= 2200 / scale);
         }
 
         private void DayPreviewTextInput(object sender, TextCompositionEventArgs e) {
             var textBox = (TextBox)sender;
-            var fullText = textBox.Text + e.Text;
+            var fullText = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.Text);
             e.Handled = !IsDayValid(fullText);
         }
 
         private void MonthPreviewTextInput(object sender, TextCompositionEventArgs e) {
             var textBox = (TextBox)sender;
-            var fullText = textBox.Text + e.Text;
+            var fullText = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.Text);
             e.Handled = !IsMonthValid(fullText);
         }
 
         private void YearPreviewTextInput(object sender, TextCompositionEventArgs e) {
             var textBox = (TextBox)sender;
-            var fullText = textBox.Text + e.Text;
+            var fullText = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.Text);
             e.Handled = !IsYearValid(fullText);
         }
 
         private void EquipBussAddressPreviewTextInput(object sender, TextCompositionEventArgs e) {
             var textBox = (TextBox)sender;
-            var fullText = textBox.Text + e.Text;
+            var fullText = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.Text);
             e.Handled = !IsValid(fullText);
         }
 
