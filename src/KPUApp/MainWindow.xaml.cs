@@ -105,24 +105,15 @@ namespace KPUApp {
         }
 
         private void BaseFileNameKeyDown(object sender, KeyEventArgs e) {
+            // Handled at KeyUp, when the text box already holds the edited base name, so a letter, a
+            // digit, backspace or shift leaves the derived names matching it: "run" gives "runKeySeg.bin".
             string t = tbBaseFileName.Text;
-            string c;
-            // At KeyDown the text box does not yet contain the new character, so the key name is
-            // appended by hand.
-            if (e.IsDown) {
-                c = e.Key.ToString().ToLower();
-            }
-            else {
-                c = e.Key.ToString().ToUpper();
-            }
 
-            // Key names are used as they are, so base "run" plus key A gives "runaKeySeg.bin",
-            // while a digit key gives a name such as "D1".
-            tbKeySegmentFile.Text = t + c + "KeySeg.bin";
-            tb8727File.Text = t + c + "8727.bin";
-            tbSerialPortFile.Text = t + c + "SerialPort.bin";
-            tbParsedFile.Text = t + c + "Parsed.txt";
-            tbResultsFile.Text = t + c + "Results.txt";
+            tbKeySegmentFile.Text = t + "KeySeg.bin";
+            tb8727File.Text = t + "8727.bin";
+            tbSerialPortFile.Text = t + "SerialPort.bin";
+            tbParsedFile.Text = t + "Parsed.txt";
+            tbResultsFile.Text = t + "Results.txt";
 
 
         }
