@@ -16,6 +16,7 @@ namespace KPUApp.Models
         public void ZeroizeFile(string filename)
         {
             // A missing file raises neither event.
+            FileStream inputStream = null;
             try
             {
                 //check if file exists
@@ -30,7 +31,7 @@ namespace KPUApp.Models
                     byte[] dummyBuffer = new byte[512];
                     byte[] newBuffer = new byte[512];
                     RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider();
-                    FileStream inputStream = new FileStream(filename, FileMode.Open);
+                    inputStream = new FileStream(filename, FileMode.Open);
                     //overwrite the file 3 times, twice with random data and then with byte values of 255
                     for (int i = 0; i < 3; i++)
                     {
@@ -88,7 +89,8 @@ namespace KPUApp.Models
             catch (Exception error)
             {
                 // Every failure, including a failed check, is reported through this event rather
-                // than thrown to the caller.
+                // than thrown to the caller. A failed write or check closes the stream first.
+                inputStream?.Close();
                 ZeroizeError(error);
             }
         }
