@@ -50,7 +50,7 @@ namespace KPUApp.Models
                 .ToArray());
 
                 // Build output file name with .bdf extension
-                fileName = string.Format("{0}\\{1}.bdf", Path.GetDirectoryName(filename), Path.GetFileNameWithoutExtension(filename));
+                fileName = Path.Combine(Path.GetDirectoryName(filename), string.Format("{0}.bdf", Path.GetFileNameWithoutExtension(filename)));
 
                 using (StreamWriter writetext = new StreamWriter(fileName))
                 {
@@ -146,11 +146,11 @@ namespace KPUApp.Models
                     // name_01.bdf; a single key keeps the plain name.
                     if (tmpCountCmdFiles > 1)
                     {
-                        fileName = string.Format("{0}\\{1}_{2}.bdf", Path.GetDirectoryName(filename), Path.GetFileNameWithoutExtension(filename), i.ToString("D2"));
+                        fileName = Path.Combine(Path.GetDirectoryName(filename), string.Format("{0}_{1}.bdf", Path.GetFileNameWithoutExtension(filename), i.ToString("D2")));
                     }
                     else
                     {
-                        fileName = string.Format("{0}\\{1}.bdf", Path.GetDirectoryName(filename), Path.GetFileNameWithoutExtension(filename));
+                        fileName = Path.Combine(Path.GetDirectoryName(filename), string.Format("{0}.bdf", Path.GetFileNameWithoutExtension(filename)));
                     }
 
                     using (StreamWriter writetext = new StreamWriter(fileName))
