@@ -15,8 +15,8 @@ namespace KPUApp.Models
         /// <param name="filename">The full path to the file</param>
         public void ZeroizeFile(string filename)
         {
-            // A missing file raises neither event.
             FileStream inputStream = null;
+            // A missing file raises neither event.
             try
             {
                 //check if file exists
