@@ -94,7 +94,7 @@ namespace KPUApp {
             e.Handled = !IsYearValid(fullText);
         }
 
-        private void EquipBussAddressPreviewTextInput(object sender, TextCompositionEventArgs e) {
+        private void EquipBusAddressPreviewTextInput(object sender, TextCompositionEventArgs e) {
             var textBox = (TextBox)sender;
             var fullText = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.Text);
             e.Handled = !IsValid(fullText);
@@ -104,7 +104,7 @@ namespace KPUApp {
 
         }
 
-        private void BaseFileNameKeyDown(object sender, KeyEventArgs e) {
+        private void BaseFileNameKeyUp(object sender, KeyEventArgs e) {
             // Handled at KeyUp, when the text box already holds the edited base name, so a letter, a
             // digit, backspace or shift leaves the derived names matching it: "run" gives "runKeySeg.bin".
             string t = tbBaseFileName.Text;
