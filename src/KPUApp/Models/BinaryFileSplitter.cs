@@ -32,8 +32,7 @@ namespace KPUApp.Models
         {
             try
             {
-                byte[] result = null;
-                result = File.ReadAllBytes(filename);
+                byte[] result = File.ReadAllBytes(filename);
 
                 string fileName;
                 string hexS = BitConverter.ToString(result).Replace("-", string.Empty);
@@ -89,19 +88,11 @@ namespace KPUApp.Models
         {
             try
             {
-                string fileNameOnly = Path.GetFileNameWithoutExtension(filename);
-
-                byte[] terminator = Encoding.ASCII.GetBytes(Environment.NewLine);
-
-                int terminatorLength = 9;
-                
-                byte[] secondPacket = new byte[terminatorLength];
                 string fileName;
                 int counter = 0;
                 int i = 0;
-                int fNumber = 0;
                 string readOut = string.Empty;
-                string TmpSt = string.Empty;
+                string keyValue = string.Empty;
 
                 List<string> cmdFiles = new List<string>();
 
@@ -119,15 +110,14 @@ namespace KPUApp.Models
                     // removed, so "Key=" inside the value itself is removed too.
                     if (!string.IsNullOrEmpty(line) && line.Contains("Key="))
                     {
-                        fNumber = counter;
-                        readOut = txtLines[fNumber].Trim();
+                        readOut = txtLines[counter].Trim();
 
-                        TmpSt = readOut.Replace("Key=", string.Empty);
+                        keyValue = readOut.Replace("Key=", string.Empty);
 
-                        if (!string.IsNullOrEmpty(TmpSt))
+                        if (!string.IsNullOrEmpty(keyValue))
                         {
-                            cmdFiles.Add(TmpSt);
-                            TmpSt = string.Empty;
+                            cmdFiles.Add(keyValue);
+                            keyValue = string.Empty;
                         }
 
                         readOut = string.Empty;
@@ -136,15 +126,11 @@ namespace KPUApp.Models
                     counter++;
                 }
 
-                counter = 0;
-
-                int tmpCountCmdFiles = cmdFiles.Count;
-
                 foreach (string s in cmdFiles)
                 {
                     // With several keys the files get a two-digit suffix, such as name_00.bdf and
                     // name_01.bdf; a single key keeps the plain name.
-                    if (tmpCountCmdFiles > 1)
+                    if (cmdFiles.Count > 1)
                     {
                         fileName = Path.Combine(Path.GetDirectoryName(filename), string.Format("{0}_{1}.bdf", Path.GetFileNameWithoutExtension(filename), i.ToString("D2")));
                     }
