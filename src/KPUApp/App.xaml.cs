@@ -63,19 +63,19 @@ namespace KPUApp {
             vm.FileDirectory = up.PgrmDataDirectory;
             // The tag type list must have at least six entries or this indexing throws. Entry 0 is
             // never matched, and a null PgrmTagType throws here.
-            if (up.PgrmTagType.Equals(tagTypeList[1].Name.ToString())) {
+            if (up.PgrmTagType.Equals(tagTypeList[1].Name)) {
                 vm.SelectedTagType = tagTypeList[1];
             }
-            else if (up.PgrmTagType.Equals(tagTypeList[2].Name.ToString())) {
+            else if (up.PgrmTagType.Equals(tagTypeList[2].Name)) {
                 vm.SelectedTagType = tagTypeList[2];
             }
-            else if (up.PgrmTagType.Equals(tagTypeList[3].Name.ToString())) {
+            else if (up.PgrmTagType.Equals(tagTypeList[3].Name)) {
                 vm.SelectedTagType = tagTypeList[3];
             }
-            else if (up.PgrmTagType.Equals(tagTypeList[4].Name.ToString())) {
+            else if (up.PgrmTagType.Equals(tagTypeList[4].Name)) {
                 vm.SelectedTagType = tagTypeList[4];
             }
-            else if (up.PgrmTagType.Equals(tagTypeList[5].Name.ToString())) {
+            else if (up.PgrmTagType.Equals(tagTypeList[5].Name)) {
                 vm.SelectedTagType = tagTypeList[5];
             }
             // Removal and insertion of the USB device are watched separately.
