@@ -11,7 +11,7 @@ namespace BraroVex.ViewModels
     /// </summary>
     public class HelpViewModel : KPUApp.ViewModels.ViewModelBase, IModalDialogViewModel
     {
-        public static readonly ILog log = LogManager.GetLogger("CTS153ViewModel");
+        public static readonly ILog log = LogManager.GetLogger("HelpViewModel");
 
         private readonly IDialogService _dlgService;
         public bool? dialogResult = null;
